@@ -131,6 +131,44 @@ namespace myTeacherSetup
 
         }
 
+        // 指定の URL のファイルをローカルのファイルへ
+        private bool downLoad(string url, string file)
+        {
+            try
+            {
+                using (var wc = new System.Net.WebClient())
+                {
+                    wc.DownloadFile(url, file);
+                }
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
+        }
+
+        private void Button3_Click(object sender, EventArgs e)
+        {
+            downLoadFolder = TextBox1.Text;
+            downLoadFolder2 = path;
+            Label6.Visible = true;
+            Label6.Refresh();
+            if (dowloadFile())
+            {
+                makeShortCut();
+                Label6.Visible = false;
+                Label4.Visible = true;
+                Label3.Visible = true;
+                PictureBox1.Visible = true;
+            }
+            else
+            {
+                Label6.Visible = false;
+                MessageBox.Show("ファイルのダウンロードに失敗しました。インターネットの接続を確かめてから実行してください。", "エラー", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
         private void Button1_Click(object sender, EventArgs e)
         {
             var fd = new FolderBrowserDialog();
