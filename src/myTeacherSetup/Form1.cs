@@ -35,87 +35,87 @@ namespace myTeacherSetup
         {
             bool err = false; // エラー判定
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/myTeacher.exe", downLoadFolder + @"\myTeacher.exe"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/myTeacher.exe", downLoadFolder + @"\myTeacher.exe"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/AxInterop.WMPLib.dll", downLoadFolder2 + @"\AxInterop.WMPLib.dll"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/AxInterop.WMPLib.dll", downLoadFolder2 + @"\AxInterop.WMPLib.dll"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/DirectShowLib-2005.dll", downLoadFolder2 + @"\DirectShowLib-2005.dll"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/DirectShowLib-2005.dll", downLoadFolder2 + @"\DirectShowLib-2005.dll"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/enpitu.ico", downLoadFolder2 + @"\enpitu.ico"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/enpitu.ico", downLoadFolder2 + @"\enpitu.ico"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/eraser.ico", downLoadFolder2 + @"\eraser.ico"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/eraser.ico", downLoadFolder2 + @"\eraser.ico"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/eraser.ico", downLoadFolder2 + @"\mt.ico"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/eraser.ico", downLoadFolder2 + @"\mt.ico"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/Interop.WMPLib.dll", downLoadFolder2 + @"\Interop.WMPLib.dll"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/Interop.WMPLib.dll", downLoadFolder2 + @"\Interop.WMPLib.dll"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/myTeacher2.exe", downLoadFolder2 + @"\myTeacher2.exe"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/myTeacher2.exe", downLoadFolder2 + @"\myTeacher2.exe"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/renge.ico", downLoadFolder2 + @"\renge.ico"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/renge.ico", downLoadFolder2 + @"\renge.ico"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/eyeA.png", downLoadFolder2 + @"\eyeA.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/eyeA.png", downLoadFolder2 + @"\eyeA.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/eyeB.png", downLoadFolder2 + @"\eyeB.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/eyeB.png", downLoadFolder2 + @"\eyeB.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\movie.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\movie.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\play.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\play.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\nonplay.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/play.png", downLoadFolder2 + @"\nonplay.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/record.png", downLoadFolder2 + @"\record.png"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/record.png", downLoadFolder2 + @"\record.png"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/saiten.ini", downLoadFolder2 + @"\saiten.ini"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/saiten.ini", downLoadFolder2 + @"\saiten.ini"))
             {
                 err = true;
             }
 
-            if (!downLoad("http://myteacher-downloads.example/downLoad/lame.exe", downLoadFolder2 + @"\lame.exe"))
+            if (!downLoad("https://myteacher-downloads.example/downLoad/lame.exe", downLoadFolder2 + @"\lame.exe"))
             {
                 err = true;
             }
@@ -182,6 +182,7 @@ namespace myTeacherSetup
             {
                 TextBox1.Text = fd.SelectedPath;
             }
+            fd.Dispose();
         }
 
         private void Button2_Click(object sender, EventArgs e)
