@@ -51,7 +51,7 @@ namespace myTeacherSetup
             // Label1
             // 
             Label1.BackColor = System.Drawing.Color.Transparent;
-            Label1.Font = new System.Drawing.Font("MS UI Gothic", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label1.Font = new System.Drawing.Font("MS UI Gothic", 14.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label1.ForeColor = System.Drawing.Color.Blue;
             Label1.Location = new System.Drawing.Point(59, 28);
             Label1.Name = "Label1";
@@ -62,7 +62,7 @@ namespace myTeacherSetup
             // 
             // Label2
             // 
-            Label2.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label2.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label2.Location = new System.Drawing.Point(311, 74);
             Label2.Name = "Label2";
             Label2.Size = new System.Drawing.Size(515, 41);
@@ -73,7 +73,7 @@ namespace myTeacherSetup
             // TextBox1
             // 
             TextBox1.BackColor = System.Drawing.Color.FromArgb(255, 255, 128);
-            TextBox1.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            TextBox1.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             TextBox1.Location = new System.Drawing.Point(118, 150);
             TextBox1.Name = "TextBox1";
             TextBox1.ReadOnly = true;
@@ -83,7 +83,7 @@ namespace myTeacherSetup
             // 
             // Button1
             // 
-            Button1.Font = new System.Drawing.Font("MS UI Gothic", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Button1.Font = new System.Drawing.Font("MS UI Gothic", 9.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Button1.Location = new System.Drawing.Point(777, 119);
             Button1.Name = "Button1";
             Button1.Size = new System.Drawing.Size(72, 22);
@@ -94,7 +94,7 @@ namespace myTeacherSetup
             // 
             // Button2
             // 
-            Button2.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Button2.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Button2.Location = new System.Drawing.Point(314, 175);
             Button2.Name = "Button2";
             Button2.Size = new System.Drawing.Size(113, 37);
@@ -104,7 +104,7 @@ namespace myTeacherSetup
             // 
             // Button3
             // 
-            Button3.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Button3.Font = new System.Drawing.Font("MS UI Gothic", 11.25f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Button3.Location = new System.Drawing.Point(460, 175);
             Button3.Name = "Button3";
             Button3.Size = new System.Drawing.Size(108, 37);
@@ -114,7 +114,7 @@ namespace myTeacherSetup
             // 
             // Label3
             // 
-            Label3.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label3.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label3.ForeColor = System.Drawing.Color.Fuchsia;
             Label3.Location = new System.Drawing.Point(29, 122);
             Label3.Name = "Label3";
@@ -137,7 +137,7 @@ namespace myTeacherSetup
             // Label4
             // 
             Label4.AutoSize = true;
-            Label4.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label4.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label4.ForeColor = System.Drawing.Color.Blue;
             Label4.Location = new System.Drawing.Point(97, 79);
             Label4.Name = "Label4";
@@ -149,7 +149,7 @@ namespace myTeacherSetup
             // Label5
             // 
             Label5.AutoSize = true;
-            Label5.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label5.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label5.Location = new System.Drawing.Point(34, 193);
             Label5.Name = "Label5";
             Label5.Size = new System.Drawing.Size(122, 13);
@@ -160,7 +160,7 @@ namespace myTeacherSetup
             // 
             Label6.AutoSize = true;
             Label6.BackColor = System.Drawing.Color.Yellow;
-            Label6.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label6.Font = new System.Drawing.Font("MS UI Gothic", 12.0f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label6.Location = new System.Drawing.Point(70, 73);
             Label6.Name = "Label6";
             Label6.Size = new System.Drawing.Size(332, 16);
@@ -171,7 +171,7 @@ namespace myTeacherSetup
             // Label7
             // 
             Label7.AutoSize = true;
-            Label7.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, Conversions.ToByte(128));
+            Label7.Font = new System.Drawing.Font("MS UI Gothic", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 128);
             Label7.Location = new System.Drawing.Point(71, 110);
             Label7.Name = "Label7";
             Label7.Size = new System.Drawing.Size(127, 13);

@@ -1,5 +1,5 @@
 // 代わり (stand-in): Visual Basic ランタイム (Microsoft.VisualBasic.dll) の代わりです。
-// Debian の Mono にはないため、Form1 が使う ProjectData.EndApp、Conversions.ToByte、
+// Debian の Mono にはないため、Form1 が使う ProjectData.EndApp と
 // DesignerGeneratedAttribute だけを持ちます。Windows では本物を参照します。
 using System;
 
@@ -11,14 +11,6 @@ namespace Microsoft.VisualBasic.CompilerServices
         public static void EndApp()
         {
             Environment.Exit(0);
-        }
-    }
-
-    public sealed class Conversions
-    {
-        public static byte ToByte(object Value)
-        {
-            return Convert.ToByte(Value);
         }
     }
 
